@@ -1,0 +1,45 @@
+using System;
+using Resto.Front.Api;
+using Serilog.Core;
+using Serilog.Events;
+
+namespace Plugin.Extension.LogEventSinks
+{
+    public class IikoSink: ILogEventSink
+    {
+        private readonly IFormatProvider _formatProvider;
+        
+        public IikoSink(IFormatProvider formatProvider)
+        {
+            _formatProvider = formatProvider;
+        }
+
+        /// <summary>
+        /// Only Error and Information keep their level; every other level, including Debug, Verbose
+        /// and Fatal, is written as a warning.
+        /// </summary>
+        public void Emit(LogEvent logEvent)
+        {
+            // A null format provider renders with the current culture.
+            var renderedMessage = logEvent.RenderMessage(_formatProvider);
+            // An exception is passed on only for Error events; at other levels it is dropped and
+            // only the rendered message is logged.
+            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            {
+                PluginContext.Log.Error(renderedMessage, logEvent.Exception);
+            }
+            else if (logEvent.Level == LogEventLevel.Error)
+            {
+                PluginContext.Log.Error(renderedMessage);
+            }
+            else if (logEvent.Level == LogEventLevel.Information)
+            {
+                PluginContext.Log.Info(renderedMessage);
+            }
+            else
+            {
+                PluginContext.Log.Warn(renderedMessage);
+            }
+        }
+    }
+}
