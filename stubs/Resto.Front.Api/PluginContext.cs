@@ -1,0 +1,34 @@
+// Stand-in for the till program's plug-in API: only the plug-in log that the sink writes to.
+// Each call is written as one line to standard output.
+using System;
+
+namespace Resto.Front.Api
+{
+    public static class PluginContext
+    {
+        public static PluginLog Log { get; } = new PluginLog();
+    }
+
+    public class PluginLog
+    {
+        public void Info(string message)
+        {
+            Console.WriteLine("INFO " + message);
+        }
+
+        public void Warn(string message)
+        {
+            Console.WriteLine("WARN " + message);
+        }
+
+        public void Error(string message)
+        {
+            Console.WriteLine("ERROR " + message);
+        }
+
+        public void Error(string message, Exception exception)
+        {
+            Console.WriteLine("ERROR " + message + " " + exception);
+        }
+    }
+}
