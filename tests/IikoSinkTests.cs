@@ -31,6 +31,7 @@ namespace Plugin.Extension.Tests
         [Theory]
         [InlineData(LogEventLevel.Error, true, "ERROR Shift cannot close System.InvalidOperationException: Drawer jammed")]
         [InlineData(LogEventLevel.Error, false, "ERROR Shift cannot close")]
+        [InlineData(LogEventLevel.Fatal, true, "ERROR Shift cannot close System.InvalidOperationException: Drawer jammed")]
         [InlineData(LogEventLevel.Warning, true, "WARN Shift cannot close")]
         public void LevelDecidesTillLogCall(LogEventLevel level, bool withException, string expected)
         {

@@ -15,20 +15,20 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Only Error and Information keep their level; every other level, including Debug, Verbose
-        /// and Fatal, is written as a warning.
+        /// Error and Fatal are written as errors and Information as info; every other level, including
+        /// Debug and Verbose, is written as a warning.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
             // A null format provider renders with the current culture.
             var renderedMessage = logEvent.RenderMessage(_formatProvider);
-            // An exception is passed on only for Error events; at other levels it is dropped and
+            // An exception is passed on only for Error and Fatal events; at other levels it is dropped and
             // only the rendered message is logged.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(renderedMessage, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(renderedMessage);
             }
