@@ -39,10 +39,22 @@ namespace Plugin.Extension.Tests
             Assert.Equal(expected, TillLog(logger => logger.Write(level, exception, "Shift cannot close")));
         }
 
-        [Fact]
-        public void GivenFormatProviderRendersMessage()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void MessageRendersWithGivenProviderElseCurrentCulture(bool givenProvider)
         {
-            Assert.Equal("INFO Sum 1,5", TillLog(logger => logger.Information("Sum {Sum}", 1.5m), new CultureInfo("de-DE")));
+            var culture = CultureInfo.CurrentCulture;
+            var german = new CultureInfo("de-DE");
+            CultureInfo.CurrentCulture = givenProvider ? CultureInfo.InvariantCulture : german;
+            try
+            {
+                Assert.Equal("INFO Sum 1,5", TillLog(logger => logger.Information("Sum {Sum}", 1.5m), givenProvider ? german : null));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

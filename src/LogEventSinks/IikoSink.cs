@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Resto.Front.Api;
 using Serilog.Core;
 using Serilog.Events;
@@ -21,7 +22,7 @@ namespace Plugin.Extension.LogEventSinks
         public void Emit(LogEvent logEvent)
         {
             // A null format provider renders with the current culture.
-            var renderedMessage = logEvent.RenderMessage(_formatProvider);
+            var renderedMessage = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
             // An exception is passed on only for Error and Fatal events; at other levels it is dropped and
             // only the rendered message is logged.
             if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
